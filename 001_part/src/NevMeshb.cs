@@ -1,0 +1,64 @@
+using UnityEngine;
+
+public class NevMeshb : MonoBehaviour {
+	
+	public Transform target;
+	
+	private NavMeshAgent agent;
+	
+	public GUISkin skin;
+	public GUIStyle style;
+	
+	
+	public AudioClip howl;
+	public AudioClip bite;
+	public AudioClip Die;
+	public AudioClip Alert;
+	
+	// Use this for initialization
+	void Start () {
+		
+		agent = GetComponent<NavMeshAgent>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (agent != null) {
+			
+			transform.LookAt(target);
+		}
+		if(target && agent != null) 
+		{ 
+			
+			float distance = Vector3.Distance(target.position, transform.position);
+			
+			// The bands overlap between 50 and 60 and the first test wins. Attack therefore covers
+			// only 5 to 50, while chasing reaches out to 700.
+			if(distance > 50 && distance <=700) 
+			{ 
+				agent.speed = 50;
+				agent.SetDestination(target.position);
+				
+				animation.Play("Allosaurus_Run");
+			}
+			else if(distance > 5 && distance <=60) 
+			{ 
+				
+				agent.speed = 7;
+				agent.SetDestination(target.position);
+				
+				animation.Play("Allosaurus_Attack02");
+				
+			}
+			
+		}
+		else if( !target && agent != null)
+		{	agent.Stop(true);
+			
+			animation.Play("Allosaurus_Idle");
+			
+			
+		}
+		
+	}
+}

@@ -1,0 +1,14 @@
+using System.Runtime.CompilerServices;
+
+namespace GoogleMobileAds.Api
+{
+	/// <summary>
+	/// User gender passed as ad targeting data.
+	/// </summary>
+	public enum Gender
+	{
+		Unknown,
+		Male,
+		Female
+	}
+}
