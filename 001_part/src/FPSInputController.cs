@@ -83,9 +83,10 @@ public class FPSInputController : MonoBehaviour {
 		GameOv=false;
 		pause=false;
 		agent=GetComponent<UnityEngine.NavMeshAgent>();
-		// Resets time scale, because the pause and level-complete screens leave it at 0 across a
-		// scene load.
+		// Resets time scale and sound, because the pause, game-over and level-complete screens
+		// leave them off across a scene load.
 		Time.timeScale=1f;
+		AudioListener.pause=false;
 		w = Screen.width;
 		h = Screen.height;
 		
@@ -135,6 +136,7 @@ public class FPSInputController : MonoBehaviour {
                 pause = false;
                 Flag1 = true;
                 Time.timeScale = 1;
+                AudioListener.pause = false;
                 AdsManager.SharedObject().HideBanner();
             } else if (!pause && !GameOv && !gameComplete) {
                 AdsManager.SharedObject().ShowHeyzapInterstitial();
@@ -309,8 +311,7 @@ public class FPSInputController : MonoBehaviour {
 			PlayerPrefs.SetInt("healt", 0);
 			
 			GUI.skin = skin;
-			// Audio stays paused after this; the buttons here reset time scale but not
-			// AudioListener.pause.
+			// Audio stays paused until a button loads a level, whose Start turns it back on.
 			AudioListener.pause = true;
 			
 			
@@ -405,6 +406,7 @@ public class FPSInputController : MonoBehaviour {
 			{
 				AdsManager.SharedObject().HideBanner();
 				Time.timeScale=1f;
+				AudioListener.pause = false;
 				hezapads = true;
 					GameOv=false;
 				

@@ -44,35 +44,33 @@ public class HealthController : MonoBehaviour {
 		// GetInt returns 0 for a missing key, so nothing is drawn until "healt" is set to 1.
 		if (PlayerPrefs.GetInt ("healt") == 1) {
 			// Thresholds are tested from highest to lowest, so the first match wins. Health 8
-			// fails > 8, matches > 7, and shows Pwr5.
+			// fails > 8, matches > 7, and shows Pwr4.
 			if (FPSInputController.health >= 12) {
 				// Example at 1280 wide: x is about 297.7, width about 673.7, height 1280*0.262/8 =
 				// 41.92.
 				GUI.DrawTexture(new Rect(Screen.width/4.3f,Screen.height/50.15f,Screen.width/1.9f,Screen.width*0.262f/8), Pwr0);
-			} else if (FPSInputController.health > 11) {
-				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr1);
 			} else if (FPSInputController.health > 10) {
-				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr2);
+				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr1);
 			} else if (FPSInputController.health > 9) {
-				GUI.DrawTexture (new Rect(Screen.width/4.3f,Screen.height/50.15f,Screen.width/1.9f,Screen.width*0.262f/8), Pwr3);
+				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr2);
 			} else if (FPSInputController.health > 8) {
-				GUI.DrawTexture(new Rect(Screen.width/4.3f,Screen.height/50.15f,Screen.width/1.9f,Screen.width*0.262f/8), Pwr4);
+				GUI.DrawTexture (new Rect(Screen.width/4.3f,Screen.height/50.15f,Screen.width/1.9f,Screen.width*0.262f/8), Pwr3);
 			} else if (FPSInputController.health > 7) {
-				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr5);
+				GUI.DrawTexture(new Rect(Screen.width/4.3f,Screen.height/50.15f,Screen.width/1.9f,Screen.width*0.262f/8), Pwr4);
 			} else if (FPSInputController.health > 6) {
-				GUI.DrawTexture(new Rect(Screen.width/4.3f,Screen.height/50.15f,Screen.width/1.9f,Screen.width*0.262f/8), Pwr6);
+				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr5);
 			} else if (FPSInputController.health > 5) {
-				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr7);
+				GUI.DrawTexture(new Rect(Screen.width/4.3f,Screen.height/50.15f,Screen.width/1.9f,Screen.width*0.262f/8), Pwr6);
 			} else if (FPSInputController.health > 4) {
-				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr8);
+				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr7);
 			} else if (FPSInputController.health > 3) {
-				// From Pwr9 on, y uses height/5.15 instead of /50.15. At 720 high that is about
-				// 140 pixels instead of about 14.
-				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 5.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr9);
+				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr8);
 			} else if (FPSInputController.health > 2) {
-				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 5.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr10);
+				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr9);
+			} else if (FPSInputController.health > 1) {
+				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr10);
 			} else if (FPSInputController.health <= 1) {
-				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 5.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr11);
+				GUI.DrawTexture (new Rect (Screen.width / 4.3f, Screen.height / 50.15f, Screen.width / 1.9f, Screen.width * 0.262f / 8), Pwr11);
 				// This runs on every OnGUI call while health stays at 1 or below, so the flags are
 				// set again each call.
 				FPSInputController.GameOv=true;

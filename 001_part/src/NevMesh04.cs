@@ -26,9 +26,8 @@ public class NevMesh04 : MonoBehaviour {
 
 	void Update (){
 		
-		if (agent != null) {
+		if (agent != null && target) {
 			transform.LookAt(target);
-			// Runs before the target check, so a destroyed target fails here first.
 			agent.SetDestination (target.position);
 			agent.speed = 10;
 			

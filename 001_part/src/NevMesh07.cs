@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Run band never updates the destination.
+/// Runs toward target from afar and swings at close range.
 /// </summary>
 public class NevMesh07 : MonoBehaviour {
 
@@ -36,11 +36,11 @@ public class NevMesh07 : MonoBehaviour {
 			float dist = Vector3.Distance(target.position, transform.position);
 			
 			
-			// Beyond 60 the agent follows whatever path was last set, which starts unset since
-			// Start sets none.
+			// Between 60 and 100 the agent follows the path last set.
 			if(dist > 100 && dist <= 400){
 				
 				agent.speed = 7;
+				agent.SetDestination(target.position);
 				
 				animation.Play("run");
 				

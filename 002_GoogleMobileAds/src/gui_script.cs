@@ -329,5 +329,6 @@ public class gui_script : MonoBehaviour {
 
 	}
 	private void loadDisplayAd(){
+		AdsManager.SharedObject().ShowAdmobInterstitial();
 	}
 }
