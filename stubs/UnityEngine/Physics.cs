@@ -49,7 +49,7 @@ namespace UnityEngine
 			{
 				Vector3 to = sphere.transform.position - origin;
 				float along = Vector3.Dot(to, direction);
-				float miss = to.magnitude * to.magnitude - along * along;
+				float miss = Vector3.Dot(to, to) - along * along;
 				float radius = sphere.radius * sphere.radius;
 				if (to.magnitude <= sphere.radius || along <= 0 || miss > radius) continue;
 				float distance = along - MathF.Sqrt(radius - miss);
@@ -109,9 +109,10 @@ namespace UnityEngine
 
 		internal void Move()
 		{
+			if (!hasPath) return;
 			Vector3 to = destination - transform.position;
 			float step = MathF.Min(speed * Time.deltaTime, to.magnitude - stoppingDistance);
-			if (hasPath && step > 0) transform.position = transform.position + to.normalized * step;
+			if (step > 0) transform.position = transform.position + to.normalized * step;
 		}
 	}
 }
