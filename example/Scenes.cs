@@ -50,7 +50,7 @@ public static class Scenes
 		for (int i = 0; i < targets[level]; i++)
 		{
 			GameObject dinosaur = new GameObject(dinosaurs[i]) { tag = "dianasor" };
-			dinosaur.transform.position = new Vector3(0, 0, 150 + 40 * i);
+			dinosaur.transform.position = new Vector3(0, 0, 150 + 5 * i);
 			dinosaur.AddComponent<NavMeshAgent>();
 			dinosaur.AddComponent<Animation>();
 			dinosaur.AddComponent<SphereCollider>().radius = 3;

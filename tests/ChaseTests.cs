@@ -30,11 +30,19 @@ public class ChaseTests
 		Assert.Equal("Allosaurus_Attack02", Clip("Allosaurus_01"));
 		Host.Start(3);
 		GameObject ankylosaurus = GameObject.Find("ankylosaurus_07");
+		float start = Distance(ankylosaurus);
 		Host.Run("wait 1");
-		Assert.True(Distance(ankylosaurus) < 385);
+		Assert.True(Distance(ankylosaurus) < start);
 		Host.Run("wait 49");
 		Assert.True(Distance(ankylosaurus) < 60);
 		Assert.Equal("swing2", Clip("ankylosaurus_07"));
+		Host.Start(6);
+		GameObject[] dinosaurs = GameObject.FindGameObjectsWithTag("dianasor");
+		float[] starts = Array.ConvertAll(dinosaurs, Distance);
+		Host.Run("wait 2");
+		for (int i = 0; i < dinosaurs.Length - 1; i++) Assert.True(Distance(dinosaurs[i]) < starts[i], dinosaurs[i].name + " " + i);
+		Assert.Equal(new[] { "Allosaurus_Run", "Allosaurus_Run", "Allosaurus_Run", "run", "run", "walk", "run" },
+			Array.ConvertAll(new[] { 9, 11, 13, 14, 15, 16, 17 }, i => dinosaurs[i].GetComponent<Animation>().clip));
 	}
 
 	[Fact]
