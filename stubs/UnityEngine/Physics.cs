@@ -97,12 +97,7 @@ namespace UnityEngine
 			hasPath = true;
 		}
 
-		public void Stop()
-		{
-			hasPath = false;
-		}
-
-		public void Stop(bool stopUpdates)
+		public void Stop(bool stopUpdates = false)
 		{
 			hasPath = false;
 		}
