@@ -46,6 +46,32 @@ public class ChaseTests
 	}
 
 	[Fact]
+	public void TwoDinosaursWithOneChaseScriptEachSteerTheirOwnAgent()
+	{
+		Host.Start(6);
+		GameObject[] dinosaurs = GameObject.FindGameObjectsWithTag("dianasor");
+		Type[] chaseScripts = { typeof(NevMesh01), typeof(NevMesh02), typeof(NevMesh03), typeof(NevMesh04), typeof(NevMesh05), typeof(NevMesh06), typeof(NevMesh07) };
+		GameObject[] seconds = new GameObject[chaseScripts.Length];
+		for (int i = 0; i < seconds.Length; i++)
+		{
+			seconds[i] = new GameObject(dinosaurs[i].name);
+			seconds[i].transform.position = new Vector3(0, 0, -dinosaurs[i].transform.position.z);
+			seconds[i].AddComponent<NavMeshAgent>();
+			seconds[i].AddComponent<Animation>();
+			Component chase = seconds[i].AddComponent(chaseScripts[i]);
+			chaseScripts[i].GetField("target").SetValue(chase, Play.Player.transform);
+		}
+		Play.Player.transform.position = new Vector3(30, 0, 0);
+		float[] starts = Array.ConvertAll(seconds, Distance);
+		Host.Run("wait 1");
+		for (int i = 0; i < seconds.Length; i++)
+		{
+			Assert.True(Distance(seconds[i]) < starts[i], seconds[i].name);
+			Assert.Equal(Distance(seconds[i]), Distance(dinosaurs[i]), 3);
+		}
+	}
+
+	[Fact]
 	public void ContactCostsOneHealthOnEnterThenOneEvery2SecondsForAllAndNoneForAnUnknownName()
 	{
 		Host.Start(1);
@@ -66,6 +92,14 @@ public class ChaseTests
 		dinosaurs[0].transform.position = new Vector3(0, 0, 4);
 		Host.Run("wait 3");
 		Assert.Equal(12, FPSInputController.health);
+		Host.Start(1);
+		dinosaurs = GameObject.FindGameObjectsWithTag("dianasor");
+		dinosaurs[0].name = "Ground";
+		dinosaurs[0].tag = "Untagged";
+		dinosaurs[0].transform.position = new Vector3(0, 0, 0);
+		dinosaurs[1].transform.position = new Vector3(0, 0, 4);
+		Host.Run("wait 1");
+		Assert.Equal(10, FPSInputController.health);
 	}
 
 	[Fact]
@@ -98,6 +132,7 @@ public class ChaseTests
 		FPSInputController.health = 1;
 		Play.Run("wait 0.04", "tap 750 600");
 		Assert.Equal("manue", Application.loadedLevelName);
+		Assert.False(AudioListener.pause);
 	}
 
 	[Fact]

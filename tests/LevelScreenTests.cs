@@ -41,6 +41,7 @@ public class LevelScreenTests
 		Assert.Equal("Level1", Application.loadedLevelName);
 		Play.Run("tap 1100 40", "tap 750 600");
 		Assert.Equal("manue", Application.loadedLevelName);
+		Assert.False(AudioListener.pause);
 	}
 
 	[Fact]
@@ -84,6 +85,7 @@ public class LevelScreenTests
 		HideDinosaurs();
 		Play.Run("wait 30.1", "tap 750 600");
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.False(AudioListener.pause);
 	}
 
 	[Fact]

@@ -13,12 +13,13 @@ public class ShootingTests
 	public void FireKillsTheNearestDinosaurInTheLineOfFire()
 	{
 		Host.Start(1);
+		GameObject flying = new GameObject("Bullet") { tag = "Bullet" };
 		Host.Run(Fire);
 		Assert.Equal(1, FPSInputController.currentscore);
 		Assert.Null(GameObject.Find("Allosaurus_01"));
 		Assert.NotNull(GameObject.Find("Allosaurus_02"));
 		Assert.NotNull(GameObject.Find("SoundHit"));
-		Assert.Null(GameObject.FindWithTag("Bullet"));
+		Assert.Equal(new[] { flying }, GameObject.FindGameObjectsWithTag("Bullet"));
 	}
 
 	[Fact]
@@ -88,6 +89,7 @@ public class ShootingTests
 		Play.Shows("\"0/3\"");
 		Play.Run(Fire, Fire, Fire, "tap 750 600");
 		Assert.Equal("manue", Application.loadedLevelName);
+		Assert.False(AudioListener.pause);
 	}
 
 	[Fact]

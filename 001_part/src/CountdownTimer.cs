@@ -83,6 +83,7 @@ public class CountdownTimer : MonoBehaviour {
 			
 			Application.LoadLevel(0);
 			Time.timeScale=1;
+			AudioListener.pause=false;
 			TimeOver = false;
     		hideobject.active=false;
 		}

@@ -242,9 +242,9 @@ public class FPSInputController : MonoBehaviour {
 	/// </summary>
 	void OnCollisionStay(Collision col)
 	{
-		if ( time < Time.time )
+		if ( time < Time.time && col.gameObject.tag == "dianasor" )
 		{
-			// Setting the next allowed hit first means several colliders touching in the same
+			// Setting the next allowed hit first means several dinosaurs touching in the same
 			// window deal only one hit.
 			time = Time.time + 2f ;
 			
@@ -311,7 +311,7 @@ public class FPSInputController : MonoBehaviour {
 			PlayerPrefs.SetInt("healt", 0);
 			
 			GUI.skin = skin;
-			// Audio stays paused until a button loads a level, whose Start turns it back on.
+			// Audio stays paused until Menu turns it back on, or Replay loads a level whose Start does.
 			AudioListener.pause = true;
 			
 			
@@ -340,6 +340,7 @@ public class FPSInputController : MonoBehaviour {
 				PlayerPrefs.SetInt("healt", 1);
 				Application.LoadLevel(0);
 				Time.timeScale=1f;
+				AudioListener.pause = false;
 				
 				GameOv=false;
 				
@@ -425,6 +426,7 @@ public class FPSInputController : MonoBehaviour {
 			{
 				Application.LoadLevel(0);
 				Time.timeScale=1f;
+				AudioListener.pause = false;
 				
 				GameOv=false;
 				hezapads = true;
@@ -490,6 +492,7 @@ public class FPSInputController : MonoBehaviour {
 				{
 					Application.LoadLevel(0);
 					Time.timeScale=1f;
+					AudioListener.pause = false;
 					
 					GameOv=false;
 				}
@@ -556,6 +559,7 @@ public class FPSInputController : MonoBehaviour {
 				{
 					Application.LoadLevel(0);
 					Time.timeScale=1f;
+					AudioListener.pause = false;
 					
 					GameOv=false;
 				}
@@ -622,6 +626,7 @@ public class FPSInputController : MonoBehaviour {
 					PlayerPrefs.SetInt("healt", 1);
 					Application.LoadLevel(0);
 					Time.timeScale=1f;
+					AudioListener.pause = false;
 					
 					GameOv=false;
 				}
@@ -685,6 +690,7 @@ public class FPSInputController : MonoBehaviour {
 				{
 					Application.LoadLevel(0);
 					Time.timeScale=1f;
+					AudioListener.pause = false;
 					
 					GameOv=false;
 				}
@@ -745,6 +751,7 @@ public class FPSInputController : MonoBehaviour {
 				{
 					Application.LoadLevel(0);
 					Time.timeScale=1f;
+					AudioListener.pause = false;
 					
 					GameOv=false;
 				}
@@ -802,6 +809,7 @@ public class FPSInputController : MonoBehaviour {
 				{
 					Application.LoadLevel(0);
 					Time.timeScale=1f;
+					AudioListener.pause = false;
 					
 					GameOv=false;
 					

@@ -13,7 +13,7 @@ public class Hit_Body : AS_BulletHiter
         AddAudio(hit.point);
         base.OnHit(hit, bullet);
 
-        Destroy(GameObject.FindWithTag("Bullet"));
+        Destroy(bullet.gameObject);
 
     }
 }

@@ -5,9 +5,9 @@ public class NevMesh01 : MonoBehaviour {
 	public Transform target;
 	
 	/// <summary>
-	/// Static, so all NevMesh01 instances share one agent, and the last Start to run sets it.
+	/// This dinosaur's own agent, set in Start.
 	/// </summary>
-	public static NavMeshAgent agent;
+	public NavMeshAgent agent;
 
 	public GUISkin skin;
 	public GUIStyle style;
@@ -50,13 +50,13 @@ public class NevMesh01 : MonoBehaviour {
 				 animation.Play("Allosaurus_Attack02");
 				
 			}
-			else if (!target) {
+		}
+		else if (!target) {
 				
 				agent.Stop(true);
 				
 				animation.Play("Allosaurus_Walk");
 				
 			}
-		}
 		}
 }

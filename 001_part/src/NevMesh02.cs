@@ -14,7 +14,7 @@ public class NevMesh02 : MonoBehaviour {
 	public Transform target; 
 	private bool dead;
 	 
-	public static NavMeshAgent agent;
+	public NavMeshAgent agent;
 
 	public GUISkin skin;  
 	public GUIStyle style;

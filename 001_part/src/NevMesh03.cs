@@ -12,7 +12,7 @@ public class NevMesh03 : MonoBehaviour {
 
 	public Transform target; 
 	 
-	public static NavMeshAgent agent;
+	public NavMeshAgent agent;
 	
 	public GUISkin skin;  
 	public GUIStyle style;

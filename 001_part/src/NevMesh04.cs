@@ -8,7 +8,7 @@ public class NevMesh04 : MonoBehaviour {
 
 	public Transform target; 
 	 
-	public static NavMeshAgent agent;
+	public NavMeshAgent agent;
 	
 	public GUISkin skin;  
 	public GUIStyle style;

@@ -8,7 +8,7 @@ public class NevMesh07 : MonoBehaviour {
 
 	public Transform target; //the enemy's target
 	 
-	public static NavMeshAgent agent;
+	public NavMeshAgent agent;
 	
 	public GUISkin skin;  
 	public GUIStyle style;
