@@ -47,19 +47,25 @@ public static class Scenes
 		GameObject overlay = new GameObject("Overlay");
 		overlay.AddComponent<AudioSource>();
 		overlay.AddComponent<gui_script>();
-		for (int i = 0; i < targets[level]; i++)
-		{
-			GameObject dinosaur = new GameObject(dinosaurs[i]) { tag = "dianasor" };
-			dinosaur.transform.position = new Vector3(0, 0, 150 + 5 * i);
-			dinosaur.AddComponent<NavMeshAgent>();
-			dinosaur.AddComponent<Animation>();
-			dinosaur.AddComponent<SphereCollider>().radius = 3;
-			dinosaur.AddComponent<Status>();
-			dinosaur.AddComponent<Hit_Body>().Sounds = new[] { new AudioClip { name = "hit" } };
-			Component chase = Inspect(dinosaur.AddComponent(chaseScripts[i]));
-			FieldInfo target = chaseScripts[i].GetField("target");
-			if (target != null) target.SetValue(chase, player.transform);
-		}
+		for (int i = 0; i < targets[level]; i++) Dinosaur(i, new Vector3(0, 0, 150 + 5 * i), player.transform);
+	}
+
+	/// <summary>
+	/// Makes the i-th dinosaur of the list at the position, its chase script aimed at the player.
+	/// </summary>
+	public static GameObject Dinosaur(int i, Vector3 position, Transform player)
+	{
+		GameObject dinosaur = new GameObject(dinosaurs[i]) { tag = "dianasor" };
+		dinosaur.transform.position = position;
+		dinosaur.AddComponent<NavMeshAgent>();
+		dinosaur.AddComponent<Animation>();
+		dinosaur.AddComponent<SphereCollider>().radius = 3;
+		dinosaur.AddComponent<Status>();
+		dinosaur.AddComponent<Hit_Body>().Sounds = new[] { new AudioClip { name = "hit" } };
+		Component chase = Inspect(dinosaur.AddComponent(chaseScripts[i]));
+		FieldInfo target = chaseScripts[i].GetField("target");
+		if (target != null) target.SetValue(chase, player);
+		return dinosaur;
 	}
 
 	/// <summary>

@@ -50,17 +50,10 @@ public class ChaseTests
 	{
 		Host.Start(6);
 		GameObject[] dinosaurs = GameObject.FindGameObjectsWithTag("dianasor");
-		Type[] chaseScripts = { typeof(NevMesh01), typeof(NevMesh02), typeof(NevMesh03), typeof(NevMesh04), typeof(NevMesh05), typeof(NevMesh06), typeof(NevMesh07) };
-		GameObject[] seconds = new GameObject[chaseScripts.Length];
+		// The first seven carry NevMesh01 to NevMesh07; each gets a twin at the mirrored place.
+		GameObject[] seconds = new GameObject[7];
 		for (int i = 0; i < seconds.Length; i++)
-		{
-			seconds[i] = new GameObject(dinosaurs[i].name);
-			seconds[i].transform.position = new Vector3(0, 0, -dinosaurs[i].transform.position.z);
-			seconds[i].AddComponent<NavMeshAgent>();
-			seconds[i].AddComponent<Animation>();
-			Component chase = seconds[i].AddComponent(chaseScripts[i]);
-			chaseScripts[i].GetField("target").SetValue(chase, Play.Player.transform);
-		}
+			seconds[i] = Scenes.Dinosaur(i, new Vector3(0, 0, -dinosaurs[i].transform.position.z), Play.Player.transform);
 		Play.Player.transform.position = new Vector3(30, 0, 0);
 		float[] starts = Array.ConvertAll(seconds, Distance);
 		Host.Run("wait 1");
