@@ -69,7 +69,7 @@ public class gui_script : MonoBehaviour {
 			labels.fontStyle=FontStyle.Bold;			
 			// The group covers the full 800x480 reference layout, so dialog coordinates below are
 			// in those units.
-			GroupRect = new Rect(0, 0, (float)GetWidth(800), (float)GetHeight(480));
+			GroupRect = new Rect(0, 0, GetWidth(800), GetHeight(480));
 			pauseRect = new Rect (GetWidth (730), GetHeight (10), GetWidth (60), GetHeight (59));
 			levelfailedtxture=Resources.Load("failed-frame") as Texture2D;
 			TitleTexture=Resources.Load("level-cmplted-frame") as Texture2D;
@@ -227,7 +227,7 @@ public class gui_script : MonoBehaviour {
 		if (dialog == Dialogs.Success) {
 						GUI.BeginGroup (GroupRect);
 
-						GUI.DrawTexture (new Rect (GetWidth (80), GetHeight (70), GetWidth (650), GetHeight (400)), TitleTexture as Texture);
+						GUI.DrawTexture (new Rect (GetWidth (80), GetHeight (70), GetWidth (650), GetHeight (400)), TitleTexture);
 						if (GUI.Button (new Rect (GetWidth (530), GetHeight (330), GetWidth (120), GetHeight (54)), string.Empty, LevelsButtonStyle)) {
 								Application.LoadLevel ("manue");					
 						}
@@ -252,7 +252,7 @@ public class gui_script : MonoBehaviour {
 		// passed per call.
 		if (dialog == Dialogs.Crashed) {
 						GUI.BeginGroup (GroupRect);	
-			GUI.DrawTexture(new Rect(GetWidth(80),GetHeight(70),GetWidth(650),GetHeight(400)), levelfailedtxture as Texture);
+			GUI.DrawTexture(new Rect(GetWidth(80),GetHeight(70),GetWidth(650),GetHeight(400)), levelfailedtxture);
 						if (GUI.Button (new Rect (GetWidth (180), GetHeight (330), GetWidth (200), GetHeight (54)), string.Empty, RestartButtonStyle)) {
 								show = true;
 								kill = false;
@@ -268,7 +268,7 @@ public class gui_script : MonoBehaviour {
 						GUI.EndGroup ();
 				} else if (dialog == Dialogs.TimeOver) {
 						GUI.BeginGroup (GroupRect);	
-						GUI.DrawTexture (new Rect (GetWidth (80), GetHeight (70), GetWidth (650), GetHeight (400)), levelfailedtxture as Texture);
+						GUI.DrawTexture (new Rect (GetWidth (80), GetHeight (70), GetWidth (650), GetHeight (400)), levelfailedtxture);
 						if (GUI.Button (new Rect (GetWidth (180), GetHeight (330), GetWidth (200), GetHeight (54)), string.Empty, RestartButtonStyle)) {
 								show = true;
 								timeOver = false;
@@ -283,7 +283,7 @@ public class gui_script : MonoBehaviour {
 						GUI.EndGroup ();
 				} else if (dialog == Dialogs.Paused) {
 						GUI.BeginGroup (GroupRect);		
-						GUI.DrawTexture (new Rect (GetWidth (80), GetHeight (70), GetWidth (650), GetHeight (400)), LevelPausedTexture as Texture);
+						GUI.DrawTexture (new Rect (GetWidth (80), GetHeight (70), GetWidth (650), GetHeight (400)), LevelPausedTexture);
 						if (GUI.Button (new Rect (GetWidth (190), GetHeight (300), GetWidth (120), GetHeight (54)), string.Empty, ResumeButtonStyle)) {
 								stopescene = false;
 								ispaused = false;
@@ -316,7 +316,7 @@ public class gui_script : MonoBehaviour {
 		float percentage=(value*100.00f)/480.00f;		
 		// The int cast happens before dividing by 100, so the result is truncated twice toward
 		// zero.
-		return (int)(((float)Screen.height)*percentage)/100;		
+		return (int)(Screen.height*percentage)/100;		
 	}
 	/// <summary>
 	/// Maps a value on the 800-wide reference layout to pixels; 400 on a 1920-wide screen gives
@@ -325,7 +325,7 @@ public class gui_script : MonoBehaviour {
 	private int GetWidth(float value)
 	{		
 		float percentage=(value*100.00f)/800.00f;		
-		return (int)(((float)Screen.width)*percentage)/100;
+		return (int)(Screen.width*percentage)/100;
 
 	}
 	private void loadDisplayAd(){
