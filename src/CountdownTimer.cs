@@ -61,7 +61,7 @@ public class CountdownTimer : MonoBehaviour {
     		// mobsads is cleared after the first request, so the interstitial is asked for once.
     		// The banner below is requested on every OnGUI call.
     		if(mobsads){
-				MonoBehaviour.print("admob is going to be display");
+				print("admob is going to be display");
 				AdsManager.SharedObject().ShowAdmobInterstitial(); 
 				mobsads=false;
 				

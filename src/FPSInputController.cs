@@ -35,7 +35,7 @@ public class FPSInputController : MonoBehaviour {
 	/// </summary>
 	public static int currentscore=0;
 	public GUIStyle fontClr;
-	UnityEngine.NavMeshAgent agent;
+	NavMeshAgent agent;
 	/// <summary>
 	/// Static and set to 12 in Start; only the collision handlers below lower it here.
 	/// </summary>
@@ -82,7 +82,7 @@ public class FPSInputController : MonoBehaviour {
 		
 		GameOv=false;
 		pause=false;
-		agent=GetComponent<UnityEngine.NavMeshAgent>();
+		agent=GetComponent<NavMeshAgent>();
 		// Resets time scale and sound, because the pause, game-over and level-complete screens
 		// leave them off across a scene load.
 		Time.timeScale=1f;

@@ -38,7 +38,7 @@ public class NevMesh01 : MonoBehaviour {
 			// speed, destination and animation stay in effect.
 			if(distance > 80 && distance <= 500) 
 			{ 
-				agent.speed = 14;	;
+				agent.speed = 14;
 				agent.SetDestination(target.position);
 				 animation.Play("Allosaurus_Run");
 			} 

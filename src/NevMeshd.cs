@@ -31,7 +31,7 @@ public class NevMeshd : MonoBehaviour {
 			// animation persist.
 			if(dis>70 &&dis<=400)
 			{
-				agent.speed=50;;
+				agent.speed=50;
 				agent.SetDestination(target.position);
 				animation.Play("run");
 			}

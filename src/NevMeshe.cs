@@ -31,7 +31,7 @@ public class NevMeshe : MonoBehaviour {
 			// animation persist.
 			if(dis>90 &&dis<=500)
 			{
-				agent.speed=50;;
+				agent.speed=50;
 				agent.SetDestination(target.position);
 				animation.Play("run");
 			}

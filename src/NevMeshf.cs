@@ -28,7 +28,7 @@ public class NevMeshf : MonoBehaviour {
 				// Facing updates only in this band, so at close range the creature keeps its last
 				// heading.
 				transform.LookAt( target );
-				agent.speed=50;;
+				agent.speed=50;
 				agent.SetDestination(target.position);
 				animation.Play("walk");
 			}

@@ -28,7 +28,7 @@ public class NevMeshg : MonoBehaviour {
 				// Facing updates only in the run band; between 5 and 50 neither branch runs and
 				// the last state persists.
 				transform.LookAt( target );
-				agent.speed=50;;
+				agent.speed=50;
 				agent.SetDestination(target.position);
 				animation.Play("run");
 			}
