@@ -167,11 +167,9 @@ public class FPSInputController : MonoBehaviour {
 		if(gui_script.stopescene==false)
 		{
 			// Input is read only while gui_script.stopescene is false.
-			Vector2 dir;
-			dir = touchMove.OnDragDirection(true);
-			FPSmotor.Aim (dir);
-			// This second direction value is stored but not passed on.
-			dir = touchMove.OnTouchDirection(false);
+			FPSmotor.Aim (touchMove.OnDragDirection(true));
+			// The touch direction is read but not passed on.
+			touchMove.OnTouchDirection(false);
 			FPSmotor.Jump (Input.GetButton("Jump"));
 			FPSmotor.Holdbreath(0.0f);
 			if(touchShoot.OnTouchPress())
