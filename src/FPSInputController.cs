@@ -51,7 +51,7 @@ public class FPSInputController : MonoBehaviour {
 	/// Static, so the zoom debounce timestamp survives scene reloads and is compared against
 	/// Time.time.
 	/// </summary>
-	static float time1 =0;
+	static float lastZoomTime =0;
 	bool  timenoted = false;
 	 int w;
 	 int h;
@@ -178,9 +178,9 @@ public class FPSInputController : MonoBehaviour {
 			}
 			
 			// The 0.9-second gate stops one held touch from toggling zoom on every frame.
-			if(touchZoom.OnTouchPress()&& Time.time - time1 >=0.9)
+			if(touchZoom.OnTouchPress()&& Time.time - lastZoomTime >=0.9)
 			{
-				time1 = Time.time;
+				lastZoomTime = Time.time;
 				if(ShowZoomSlider==true)
 				{
 					PlayerPrefs.SetInt("radar",1);

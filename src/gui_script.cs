@@ -7,12 +7,12 @@ using UnityEngine;
 public class gui_script : MonoBehaviour {
 	public GUIStyle labels;
 	double startTime = 0;    
-	int Etimer=0;
+	int remainingTime=0;
 	double timer = 0;
 	int w, h;
 	int pauseTime; 
 	public GUISkin SliderSkin;
-	Texture2D levelfailedtxture;
+	Texture2D LevelFailedTexture;
 	Texture2D TitleTexture;
 	Texture2D LevelPausedTexture;	
 	public GUIStyle RestartButtonStyle, LevelsButtonStyle, NextButtonStyle,ResumeButtonStyle,PausedButtonStyle;
@@ -38,7 +38,7 @@ public class gui_script : MonoBehaviour {
 	public static bool ShowZoomSlider;
 	float vSliderValue;
 	
-	GameObject[]  elephant,sniper,joystack,Stags,loins,wolf;
+	GameObject[]  dinosaurs,sniper,joysticks,Stags,loins,wolf;
 
 	private enum Dialogs{Success,Crashed,TimeOver,Paused,warning};
     
@@ -71,7 +71,7 @@ public class gui_script : MonoBehaviour {
 			// in those units.
 			GroupRect = new Rect(0, 0, GetWidth(800), GetHeight(480));
 			pauseRect = new Rect (GetWidth (730), GetHeight (10), GetWidth (60), GetHeight (59));
-			levelfailedtxture=Resources.Load("failed-frame") as Texture2D;
+			LevelFailedTexture=Resources.Load("failed-frame") as Texture2D;
 			TitleTexture=Resources.Load("level-cmplted-frame") as Texture2D;
 			LevelPausedTexture=Resources.Load("pause-menu-frame") as Texture2D;	
 			RestartButtonStyle.normal.background = Resources.Load("restart-btn-off") as Texture2D;
@@ -109,7 +109,7 @@ public class gui_script : MonoBehaviour {
 			showgui();
 			// Remaining time is the duration minus the running level time plus one second, held in
 			// startTime.
-			Etimer=(int)(timeDuration-startTime);
+			remainingTime=(int)(timeDuration-startTime);
 			if(show)
 			{
 				showhud();			
@@ -135,8 +135,8 @@ public class gui_script : MonoBehaviour {
 	
 	void showgui()
 	{
-		// The clock only advances while no end state or pause is active, which freezes Etimer once
-		// a dialog shows.
+		// The clock only advances while no end state or pause is active, which freezes remainingTime
+		// once a dialog shows.
 		if(!timeOver && !levelcomplet && !ispaused && !kill ){
 			startTime=Time.timeSinceLevelLoad+1.0f;
 		
@@ -146,12 +146,12 @@ public class gui_script : MonoBehaviour {
 		// drawn per frame.
 		if(timeOver && !levelcomplet && !ispaused && !kill ){
 									
-											elephant=GameObject.FindGameObjectsWithTag ("dianasor");
-											foreach (GameObject  obj in elephant) {
+											dinosaurs=GameObject.FindGameObjectsWithTag ("dianasor");
+											foreach (GameObject  obj in dinosaurs) {
 												obj.SetActive(false);
 											}
-											joystack=GameObject.FindGameObjectsWithTag ("joyestack");
-											foreach (GameObject  obj in joystack) {
+											joysticks=GameObject.FindGameObjectsWithTag ("joyestack");
+											foreach (GameObject  obj in joysticks) {
 												obj.SetActive(false);
 											}
 											sniper=GameObject.FindGameObjectsWithTag ("gun");
@@ -176,8 +176,8 @@ public class gui_script : MonoBehaviour {
 									// with that index as value; finishing build index 3 stores
 									// LockedLevel4 = 4.
 									PlayerPrefs.SetInt("LockedLevel"+(Application.loadedLevel+1), (Application.loadedLevel+1));
-									joystack=GameObject.FindGameObjectsWithTag ("joyestack");
-									foreach (GameObject  obj in joystack) {
+									joysticks=GameObject.FindGameObjectsWithTag ("joyestack");
+									foreach (GameObject  obj in joysticks) {
 										obj.SetActive(false);
 									}
 									sniper=GameObject.FindGameObjectsWithTag ("gun");
@@ -191,8 +191,8 @@ public class gui_script : MonoBehaviour {
 								
 		}
 		if(kill && !timeOver && !levelcomplet && !ispaused){
-								elephant=GameObject.FindGameObjectsWithTag ("dianasor");
-								foreach (GameObject  obj in elephant) {
+								dinosaurs=GameObject.FindGameObjectsWithTag ("dianasor");
+								foreach (GameObject  obj in dinosaurs) {
 									obj.SetActive(false);
 								}
 								
@@ -200,8 +200,8 @@ public class gui_script : MonoBehaviour {
 								foreach (GameObject  obj in sniper) {
 									obj.SetActive(false);
 								}					
-								joystack=GameObject.FindGameObjectsWithTag ("joyestack");
-								foreach (GameObject  obj in joystack) {
+								joysticks=GameObject.FindGameObjectsWithTag ("joyestack");
+								foreach (GameObject  obj in joysticks) {
 									obj.SetActive(false);
 								}					
 								
@@ -252,7 +252,7 @@ public class gui_script : MonoBehaviour {
 		// passed per call.
 		if (dialog == Dialogs.Crashed) {
 						GUI.BeginGroup (GroupRect);	
-			GUI.DrawTexture(new Rect(GetWidth(80),GetHeight(70),GetWidth(650),GetHeight(400)), levelfailedtxture);
+			GUI.DrawTexture(new Rect(GetWidth(80),GetHeight(70),GetWidth(650),GetHeight(400)), LevelFailedTexture);
 						if (GUI.Button (new Rect (GetWidth (180), GetHeight (330), GetWidth (200), GetHeight (54)), string.Empty, RestartButtonStyle)) {
 								show = true;
 								kill = false;
@@ -268,7 +268,7 @@ public class gui_script : MonoBehaviour {
 						GUI.EndGroup ();
 				} else if (dialog == Dialogs.TimeOver) {
 						GUI.BeginGroup (GroupRect);	
-						GUI.DrawTexture (new Rect (GetWidth (80), GetHeight (70), GetWidth (650), GetHeight (400)), levelfailedtxture);
+						GUI.DrawTexture (new Rect (GetWidth (80), GetHeight (70), GetWidth (650), GetHeight (400)), LevelFailedTexture);
 						if (GUI.Button (new Rect (GetWidth (180), GetHeight (330), GetWidth (200), GetHeight (54)), string.Empty, RestartButtonStyle)) {
 								show = true;
 								timeOver = false;
